@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class PetNameEng : MonoBehaviour
+{
+	public string[] m_strPetName = { "Dog", "Cat", "Rabbit" };
+}

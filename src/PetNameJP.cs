@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class PetNameJP : MonoBehaviour
+{
+	public string[] m_strPetName = { "イヌ", "ネコ", "ウサギ" };
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class PetNameKor : MonoBehaviour
+{
+	public string[] m_strPetName = { "강아지", "고양이", "토끼" };
+}
