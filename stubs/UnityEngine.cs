@@ -192,7 +192,7 @@ namespace UnityEngine
 
 	public class AudioSource : Component
 	{
-		public bool mute;
+		public bool mute { get; set; }
 	}
 
 	public static class Resources
