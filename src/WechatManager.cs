@@ -119,7 +119,7 @@ public class WechatManager : MonoBehaviour {
 			} else {
 				pTrigger = CloseBtn.GetComponent<UIEventTrigger> ();
 			}
-			if (!pTrigger.onClick.Exists (value => (object)value == (object)new EventDelegate (this, "OnCloseShareOk")))
+			if (!pTrigger.onClick.Exists (value => value.Equals (new EventDelegate (this, "OnCloseShareOk"))))
 			{
 				pTrigger.onClick.Add (new EventDelegate (this, "OnCloseShareOk"));
 			}

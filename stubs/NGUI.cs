@@ -52,4 +52,16 @@ public class EventDelegate
 	{
 		Object.CallMethod(m_Target, m_MethodName, null);
 	}
+
+	/* Two delegates are equal when they call the same method on the same target. */
+	public override bool Equals(object obj)
+	{
+		EventDelegate other = obj as EventDelegate;
+		return other != null && other.m_Target == m_Target && other.m_MethodName == m_MethodName;
+	}
+
+	public override int GetHashCode()
+	{
+		return m_MethodName.GetHashCode();
+	}
 }

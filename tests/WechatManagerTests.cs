@@ -68,6 +68,9 @@ public class WechatManagerTests : SceneTest
 		Assert.Same(GameObject.Find("Popup").transform, shareOk.transform.parent);
 		GameObject.Find("Button (ShareOk)").SendMessage("OnClick");
 		Assert.Empty(Named("ShareOk(Clone)"));
+		Answer("ShareResult", "true");
+		Answer("ShareResult", "true");
+		Assert.Single(GameObject.Find("Button (ShareOk)").GetComponent<UIEventTrigger>().onClick);
 	}
 
 	[Fact]
