@@ -60,7 +60,7 @@ public class WechatManager : MonoBehaviour {
 		Dictionary<string, object> respJson = Brasavel.MsJson.Deserialize(result) as Dictionary<string, object>;
 
 		Debug.Log ("img : " + respJson["headimgurl"].ToString() + "aaaaa");
-		string img = (string)respJson["headimgurl"].ToString();
+		string img = respJson["headimgurl"].ToString();
 		if (img == "/0") {
 			
 			Debug.Log ("aa");
