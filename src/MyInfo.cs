@@ -104,8 +104,7 @@ public class MyInfo : MonoBehaviour
 		{
 			if (audioS.name.CompareTo("BGM") == 0)
 			{
-				bool bVal = (IsBGSound == 1) ? true : false;
-				audioS.mute = bVal;
+				audioS.mute = IsBGSound == 1;
 			}
 		}
 
@@ -114,8 +113,7 @@ public class MyInfo : MonoBehaviour
 		{
 			if (audioS.name.CompareTo("BGM") != 0)
 			{
-				bool bVal = (IsEffSound == 1) ? true : false;
-				audioS.mute = bVal;
+				audioS.mute = IsEffSound == 1;
 			}
 		}
 
@@ -124,8 +122,7 @@ public class MyInfo : MonoBehaviour
 
 	public void InitUpdateJewel()
 	{
-		int nCash = 0;
-		SaveJewel = nCash;
+		SaveJewel = 0;
 	}
 
 	public void UpdateJewel(int _nJewel)
