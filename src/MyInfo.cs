@@ -506,9 +506,9 @@ public class MyInfo : MonoBehaviour
 		return PlayerPrefs.GetInt(key);
 	}
 
-	public void SaveClearCnt(int nType, int nCnt)
+	public void SaveClearCnt(int nStage, int nCnt)
 	{
-		string key = string.Format("ClearNum{0}", nType);
+		string key = string.Format("ClearNum{0}", nStage);
 		PlayerPrefs.SetInt(key, nCnt);
 	}
 
